@@ -155,14 +155,14 @@ namespace PELDEREN.HPS
         }
 
         /// <summary>
-        /// n = 0 gives result[0], and any other n gives distance[1]. Calls made between callbacks
-        /// return the same sample.
+        /// n = 0 gives result[0], and any other n gives distance[0], the top (nearest) surface.
+        /// Calls made between callbacks return the same sample.
         /// </summary>
         public float Read(int channel, int n)
         {
             if (n == 0)
                 return g_measureData[0];
-            return distance[1];
+            return distance[0];
         }
     }
 }

@@ -75,6 +75,8 @@ namespace PELDEREN.HPS
             _Thicknes = Thicknes;
             _DisTop = DisTop;
             _DisBtm = DisBtm;
+            // An empty name tells listeners that every reading has changed.
+            OnPropertyChanged(string.Empty);
         }
         #region 启动线程获取数据
         /// <summary>
