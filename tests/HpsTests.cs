@@ -52,6 +52,19 @@ public class HpsTests
     {
         Assert.True(First.Succeeded);
         Assert.False(Second.Succeeded);
+
+        // With no sensor connected the scan finds none, and the search fails.
+        LYSearcher none = new LYSearcher();
+        Environment.SetEnvironmentVariable("CF4XXX_SURFACES", null);
+        try
+        {
+            none.Search();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("CF4XXX_SURFACES", "10.2 10.7");
+        }
+        Assert.False(none.Succeeded);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using CF4xxxDeviceLib;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
@@ -61,7 +62,7 @@ namespace PELDEREN.HPS
             XElement root = doc.Root;
             Average = Convert.ToInt32(root.Element("Average").Value);
             ScanFreq = Convert.ToInt32(root.Element("ScanFreq").Value);
-            ExposureTime = Convert.ToSingle(root.Element("ExposureTime").Value);
+            ExposureTime = Convert.ToSingle(root.Element("ExposureTime").Value, CultureInfo.InvariantCulture);
         }
 
         #endregion

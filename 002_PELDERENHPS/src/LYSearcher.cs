@@ -15,7 +15,7 @@ namespace PELDEREN.HPS
 
         /// <summary>
         /// The scan runs every time, but an open handle ends the search, so a device is never
-        /// reopened.
+        /// reopened. A failed scan, or one that finds no device, fails the search.
         /// </summary>
         public override void Search()
         {
@@ -23,6 +23,11 @@ namespace PELDEREN.HPS
 
             if (CF4xxxDevice.hps_isOpen(deviceHandle))
             {                
+                return;
+            }
+            if (ret != StatusTypeDef.Status_Succeed || deviceNumber == 0)
+            {
+                UpdateFail();
                 return;
             }
             // 打开设备

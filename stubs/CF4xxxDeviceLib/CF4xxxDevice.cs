@@ -1,7 +1,7 @@
 // Stand-in for the confocal thickness sensor and its SDK (CF4xxxDeviceLib), which can't be had
 // here. It simulates one sensor and holds only the calls the HPS panel makes. The two surfaces it
 // measures are read from the environment variable CF4XXX_SURFACES, in mm, nearest first
-// (e.g. "10.2 10.7").
+// (e.g. "10.2 10.7"); while it is unset, no sensor is connected and a scan finds none.
 using System;
 using System.Globalization;
 using System.Runtime.InteropServices;
@@ -59,7 +59,8 @@ namespace CF4xxxDeviceLib
 
         public static StatusTypeDef hps_scanDeviceList(out DeviceInfo_t[] deviceList, out int deviceNumber)
         {
-            deviceList = new[] { new DeviceInfo_t() };
+            bool connected = Environment.GetEnvironmentVariable("CF4XXX_SURFACES") != null;
+            deviceList = connected ? new[] { new DeviceInfo_t() } : new DeviceInfo_t[0];
             deviceNumber = deviceList.Length;
             return StatusTypeDef.Status_Succeed;
         }
