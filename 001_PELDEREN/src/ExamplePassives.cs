@@ -16,7 +16,7 @@ namespace PELDEREN
             // SelectOne from running on an empty list.
             while (aliveList.Count > 0 && num > 0)
             {
-                BattleUnitModel item = RandomUtil.SelectOne<BattleUnitModel>(aliveList);
+                BattleUnitModel item = RandomUtil.SelectOne(aliveList);
                 aliveList.Remove(item);
                 item.bufListDetail.AddKeywordBufThisRoundByEtc(KeywordBuf.Strength, 5, null);
                 num--;
@@ -37,8 +37,7 @@ namespace PELDEREN
         public override void AfterTakeDamage(BattleUnitModel attacker, int dmg)
         {
             // Stagger damage is added only on positive damage, so a hit of zero triggers nothing.
-            bool flag = dmg > 0;
-            if (flag)
+            if (dmg > 0)
             {
                 base.owner.TakeBreakDamage(100, DamageType.Passive, base.owner, AtkResist.Normal, KeywordBuf.None);
             }
@@ -54,38 +53,34 @@ namespace PELDEREN
             int minValue = 1000;
             foreach (SpeedDice speedDice in this.owner.speedDiceResult)
             {
-                bool flag = ((Dice)speedDice).value < minValue;
-                if (flag)
+                if (speedDice.value < minValue)
                 {
-                    minValue = ((Dice)speedDice).value;
+                    minValue = speedDice.value;
                 }
             }
 
             // Every die tied for the lowest value is raised, so two dice both showing 2 both
             // become 1000. The value 1000 is above any other roll here, because the first loop
             // starts its minimum there.
-            foreach (SpeedDice x in this.owner.speedDiceResult.FindAll((SpeedDice x) => ((Dice)x).value == minValue))
+            foreach (SpeedDice speedDice in this.owner.speedDiceResult.FindAll(x => x.value == minValue))
             {
-                ((Dice)x).value = 1000;
+                speedDice.value = 1000;
             }
 
             // Broken dice sort ahead of unbroken ones. Within each group the order is descending
             // by value, so the raised dice land first among dice of their kind.
             this.owner.speedDiceResult.Sort(delegate(SpeedDice d1, SpeedDice d2)
             {
-                bool flag3 = d1.breaked && d2.breaked;
                 int result;
-                if (flag3)
+                if (d1.breaked && d2.breaked)
                 {
-                    bool flag4 = ((Dice)d1).value > ((Dice)d2).value;
-                    if (flag4)
+                    if (d1.value > d2.value)
                     {
                         result = -1;
                     }
                     else
                     {
-                        bool flag5 = ((Dice)d1).value < ((Dice)d2).value;
-                        if (flag5)
+                        if (d1.value < d2.value)
                         {
                             result = 1;
                         }
@@ -97,29 +92,25 @@ namespace PELDEREN
                 }
                 else
                 {
-                    bool flag6 = d1.breaked && !d2.breaked;
-                    if (flag6)
+                    if (d1.breaked && !d2.breaked)
                     {
                         result = -1;
                     }
                     else
                     {
-                        bool flag7 = !d1.breaked && d2.breaked;
-                        if (flag7)
+                        if (!d1.breaked && d2.breaked)
                         {
                             result = 1;
                         }
                         else
                         {
-                            bool flag8 = ((Dice)d1).value > ((Dice)d2).value;
-                            if (flag8)
+                            if (d1.value > d2.value)
                             {
                                 result = -1;
                             }
                             else
                             {
-                                bool flag9 = ((Dice)d1).value < ((Dice)d2).value;
-                                if (flag9)
+                                if (d1.value < d2.value)
                                 {
                                     result = 1;
                                 }
