@@ -11,15 +11,15 @@ namespace PELDEREN
             // Units are removed as they are picked, so one unit never gets two stacks. With fewer
             // than two living allies, every living one is chosen and the loop ends early.
             List<BattleUnitModel> aliveList = BattleObjectManager.instance.GetAliveList(base.owner.faction);
-            int num = 2;
-            // Both count checks are needed: num caps the picks at two, and the size check stops
-            // SelectOne from running on an empty list.
-            while (aliveList.Count > 0 && num > 0)
+            int picksLeft = 2;
+            // Both count checks are needed: picksLeft caps the picks at two, and the size check
+            // stops SelectOne from running on an empty list.
+            while (aliveList.Count > 0 && picksLeft > 0)
             {
                 BattleUnitModel item = RandomUtil.SelectOne(aliveList);
                 aliveList.Remove(item);
                 item.bufListDetail.AddKeywordBufThisRoundByEtc(KeywordBuf.Strength, 5, null);
-                num--;
+                picksLeft--;
             }
         }
     }

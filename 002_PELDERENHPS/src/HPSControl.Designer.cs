@@ -213,7 +213,7 @@ namespace PELDEREN.HPS
             this.button_Save.Size = new System.Drawing.Size(85, 29);
             this.button_Save.TabIndex = 64;
             this.button_Save.Text = "Save";
-            this.button_Save.Click += new System.EventHandler(this.button_OK_Click);
+            this.button_Save.Click += new System.EventHandler(this.button_Save_Click);
             // 
             // HPSControl
             // 

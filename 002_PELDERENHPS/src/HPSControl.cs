@@ -21,10 +21,10 @@ namespace PELDEREN.HPS
             Device.StartThread();
             InitializeComponent();
 
-            Device.PropertyChanged += StageOnPropertyChanged;
+            Device.PropertyChanged += DeviceOnPropertyChanged;
         }
 
-        private void StageOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs propertyChangedEventArgs)
+        private void DeviceOnPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs propertyChangedEventArgs)
         {
             // BeginInvoke needs a window handle. Events that arrive before the handle exists are
             // dropped.
@@ -44,7 +44,7 @@ namespace PELDEREN.HPS
             HeightOffset = (float)Dis_Offset.Value;
         }
 
-        private void button_OK_Click(object sender, EventArgs e)
+        private void button_Save_Click(object sender, EventArgs e)
         {
             ZLUL.SystemManager.SystemPositions.Instance.Save();
         }
