@@ -13,9 +13,7 @@ namespace PELDEREN.HPS
         public Form_HPS()
         {
             InitializeComponent();
-            HPSControl c = new HPSControl();
-            c.Dock = DockStyle.Fill;
-            _hpsControl = c;
+            _hpsControl = new HPSControl { Dock = DockStyle.Fill };
             // This is the LYSingle.Instance singleton, held through the control.
             Device = _hpsControl.Device;
             Controls.Add(_hpsControl);

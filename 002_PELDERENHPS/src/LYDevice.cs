@@ -96,8 +96,7 @@ namespace PELDEREN.HPS
         private void singleChannelDataProcess(IntPtr data, int dataLen)
         {
             SC_ResultDataTypeDef_t[] singleChannelDatas = Util.IntPtrToStructArray<SC_ResultDataTypeDef_t>(data, dataLen);
-            int i;
-            for (i = 0; i < singleChannelDatas.Length; ++i)
+            for (int i = 0; i < singleChannelDatas.Length; ++i)
             {
                 if (singleChannelDatas[i].channelIndex == channelIndex)
                 {
@@ -106,9 +105,7 @@ namespace PELDEREN.HPS
                     g_saturation[0] = singleChannelDatas[i].saturation;
                     g_signalNumber = singleChannelDatas[i].resultLen;
 
-                    int t;
-
-                    for (t = 0; t < singleChannelDatas[i].distanceNumber && t < distance.Length; ++t)
+                    for (int t = 0; t < singleChannelDatas[i].distanceNumber && t < distance.Length; ++t)
                     {
                         distance[t] = singleChannelDatas[i].distance[t];
                     }
@@ -147,8 +144,7 @@ namespace PELDEREN.HPS
 
             CF4xxxDevice.hps_registerEventCallback(UserEventCallbackHandle, IntPtr.Zero);
 
-            bool start = CF4xxxDevice.hps_isCaptureStart(_handle);
-            if (start) CF4xxxDevice.hps_continueCaptureStop(_handle);
+            if (CF4xxxDevice.hps_isCaptureStart(_handle)) CF4xxxDevice.hps_continueCaptureStop(_handle);
 
             CF4xxxDevice.hps_setChannelMeasureMode(_handle, channel, Confocal_MeasureMode_t.MeasureMode_Thickness);
             CF4xxxDevice.hps_setChannelIndependentMode(_handle, true);
